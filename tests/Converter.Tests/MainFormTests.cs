@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Converter.My;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Converter.Tests
+{
+    public class MainFormTests : IDisposable
+    {
+        private readonly Form1 form;
+
+        public MainFormTests()
+        {
+            form = MyProject.Forms.Form1;
+            form.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            MyProject.Forms.Form2.Dispose();
+            MyProject.Forms.Form3.Dispose();
+        }
+
+        [Fact]
+        public void StartTitlesTheWindowAndFillsTheLists()
+        {
+            Assert.Equal(typeof(Form1).GetField("title", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null), form.Text);
+            Assert.Equal(7, form.ComboBox1.Items.Count);
+            Assert.Equal("Same Quality", form.ComboBox1.Text);
+            Assert.Equal("-sameq", form.quality);
+            Assert.True(form.Visible);
+            var custom = MyProject.Forms.Form2;
+            Assert.Equal(new[] { 8, 4, 12, 2, 6 }, new[] { custom.ComboBox1.Items.Count, custom.ComboBox2.Items.Count, custom.ComboBox3.Items.Count, custom.ComboBox4.Items.Count, custom.ComboBox5.Items.Count });
+            Assert.Equal("640x480", custom.ComboBox3.Items[4]);
+        }
+
+        [Fact]
+        public void PlusAddsAFileOnceAndMinusRemovesIt()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "clip one.mp4");
+            File.WriteAllText(file, "");
+            for (var i = 0; i < 2; i++)
+            {
+                using (new Dialogs("Open", d => Dialogs.Find<ComboBox>(d).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file))
+                    form.Button1.PerformClick();
+            }
+            Assert.Equal(new object[] { file }, form.ListBox1.Items.Cast<object>());
+            form.ListBox1.SelectedIndex = 0;
+            form.Button2.PerformClick();
+            Assert.Empty(form.ListBox1.Items);
+        }
+
+        [Fact]
+        public void DotsPutsTheChosenFolderInTheBox()
+        {
+            var folder = Path.GetTempPath().TrimEnd(Path.DirectorySeparatorChar);
+            form.FolderBrowserDialog1.SelectedPath = folder;
+            using (new Dialogs("OK"))
+                form.Button3.PerformClick();
+            Assert.Equal(folder, form.TextBox1.Text);
+        }
+
+        [Fact]
+        public void AboutCommandOpensTheAboutDialog()
+        {
+            var m = Message.Create(form.Handle, 0x112, new IntPtr(1000), IntPtr.Zero);
+            var about = new Dialogs("OK");
+            using (about)
+                typeof(Form1).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { m });
+            Assert.Equal(new[] { "About", form.Text }, new[] { about.Texts[0], MyProject.Forms.Form3.Label1.Text });
+            Assert.False(MyProject.Forms.Form3.Visible);
+        }
+    }
+}
