@@ -375,11 +375,11 @@ namespace Converter
                 i = i_;
                 ListBox1.SetSelected(i, true);
 
-                target = ListBox1.Items[i].ToString().Substring(ListBox1.Items[i].ToString().LastIndexOf(@"\") + 1);
+                target = ListBox1.Items[i].ToString().Substring(ListBox1.Items[i].ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 target = target.Substring(0, target.LastIndexOf("."));
                 target += ToFormat;
                 target1 = target;
-                while (File.Exists(TextBox1.Text + @"\" + target1))
+                while (File.Exists(TextBox1.Text + Path.DirectorySeparatorChar + target1))
                 {
                     target1 = target.Substring(0, target.LastIndexOf("."));
                     target1 = target1 + "_" + head.ToString() + ToFormat;
@@ -387,8 +387,8 @@ namespace Converter
 
                 }
                 target = target1;
-                current = TextBox1.Text + @"\" + target;
-                cmd =Conversions.ToString(@"""" + Application.StartupPath + @"\ffmpeg.exe"" -i """ + ListBox1.Items[i] + "\" " + addquality + quality + " \"" + TextBox1.Text + @"\" + target + "\"");
+                current = TextBox1.Text + Path.DirectorySeparatorChar + target;
+                cmd =Conversions.ToString(@"""" + Application.StartupPath + Path.DirectorySeparatorChar + @"ffmpeg.exe"" -i """ + ListBox1.Items[i] + "\" " + addquality + quality + " \"" + TextBox1.Text + Path.DirectorySeparatorChar + target + "\"");
 
                 pid = Interaction.Shell(cmd, AppWinStyle.Hide);
                 while (pid != -1)
@@ -396,7 +396,8 @@ namespace Converter
                     Exception ex;
                     try
                     {
-                        Process.GetProcessById(pid);
+                        if (Process.GetProcessById(pid).HasExited)
+                            throw new InvalidOperationException();
                     }
                     catch (Exception _ex)
                     {
