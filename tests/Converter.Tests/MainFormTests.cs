@@ -10,24 +10,8 @@ using Xunit;
 
 namespace Converter.Tests
 {
-    public class MainFormTests : IDisposable
+    public class MainFormTests : ProgramTest
     {
-        private readonly Form1 form;
-
-        public MainFormTests()
-        {
-            form = MyProject.Forms.Form1;
-            form.Show();
-            Application.DoEvents();
-        }
-
-        public void Dispose()
-        {
-            form.Dispose();
-            MyProject.Forms.Form2.Dispose();
-            MyProject.Forms.Form3.Dispose();
-        }
-
         [Fact]
         public void StartTitlesTheWindowAndFillsTheLists()
         {
@@ -44,8 +28,9 @@ namespace Converter.Tests
         [Fact]
         public void PlusAddsAFileOnceAndMinusRemovesIt()
         {
-            var file = Path.Combine(Path.GetTempPath(), "clip one.mp4");
+            var file = Path.Combine(folder, "clip one.mp4");
             File.WriteAllText(file, "");
+            form.OpenFileDialog1.InitialDirectory = folder;
             for (var i = 0; i < 2; i++)
             {
                 using (new Dialogs("Open", d => Dialogs.Find<ComboBox>(d).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file))
@@ -60,7 +45,6 @@ namespace Converter.Tests
         [Fact]
         public void DotsPutsTheChosenFolderInTheBox()
         {
-            var folder = Path.GetTempPath().TrimEnd(Path.DirectorySeparatorChar);
             form.FolderBrowserDialog1.SelectedPath = folder;
             using (new Dialogs("OK"))
                 form.Button3.PerformClick();
