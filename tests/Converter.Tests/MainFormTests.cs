@@ -61,5 +61,27 @@ namespace Converter.Tests
             Assert.Equal(new[] { "About", form.Text }, new[] { about.Texts[0], MyProject.Forms.Form3.Label1.Text });
             Assert.False(MyProject.Forms.Form3.Visible);
         }
+
+        [Fact]
+        public void WebsiteHandsTheAddressToExplorer()
+        {
+            var stub = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/explorer.exe"));
+            var said = Path.Combine(folder, "said");
+            File.WriteAllText(Path.Combine(folder, "explorer.exe"), "#!/bin/sh\nexec \"" + stub + "\" \"$@\" > \"" + said + "\"\n");
+            Run("chmod", "+x \"" + Path.Combine(folder, "explorer.exe") + "\"");
+            var path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+            try
+            {
+                form.Button6.PerformClick();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            for (var i = 0; i < 50 && !(File.Exists(said) && new FileInfo(said).Length > 0); i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Matches("^explorer.exe: http://[^ ]+\n$", File.ReadAllText(said));
+        }
     }
 }
