@@ -10,11 +10,17 @@ namespace Converter.Tests
 {
     public class ConvertTests : ProgramTest
     {
-        private string Convert(params string[] files)
+        private readonly string output;
+
+        public ConvertTests()
+        {
+            output = Directory.CreateDirectory(Path.Combine(folder, "out")).FullName;
+        }
+
+        private void Convert(params string[] files)
         {
             foreach (var file in files)
                 form.ListBox1.Items.Add(file);
-            var output = Directory.CreateDirectory(Path.Combine(folder, "out")).FullName;
             form.TextBox1.Text = output;
             using (var end = new Dialogs("OK"))
             {
@@ -22,7 +28,6 @@ namespace Converter.Tests
                 Assert.Contains("Video Converted", end.Texts);
             }
             Assert.True(form.Button4.Enabled && form.ComboBox1.Enabled && !form.Button5.Enabled);
-            return output;
         }
 
         private static string Probe(string file)
@@ -35,9 +40,8 @@ namespace Converter.Tests
         {
             var first = Clip("first clip.mp4");
             var second = Clip("second.mp4");
-            Directory.CreateDirectory(Path.Combine(folder, "out"));
-            File.WriteAllText(Path.Combine(folder, "out", "first clip.wmv"), "");
-            var output = Convert(first, second);
+            File.WriteAllText(Path.Combine(output, "first clip.wmv"), "");
+            Convert(first, second);
             Assert.Equal(new[] { "first clip.wmv", "first clip_1.wmv", "second.wmv" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(n => n));
             Assert.Equal(0, new FileInfo(Path.Combine(output, "first clip.wmv")).Length);
             Assert.Equal("msmpeg4v3,320,240\nwmav2\n", Probe(Path.Combine(output, "first clip_1.wmv")));
@@ -47,7 +51,7 @@ namespace Converter.Tests
         public void PresetSetsTheFrameSize()
         {
             form.ComboBox1.Text = "Very Low";
-            var output = Convert(Clip("clip.mp4"));
+            Convert(Clip("clip.mp4"));
             Assert.StartsWith("msmpeg4v3,176,144", Probe(Path.Combine(output, "clip.wmv")));
         }
 
@@ -70,7 +74,7 @@ namespace Converter.Tests
                 form.ComboBox1.Text = "Custom...";
             Assert.Equal("10", custom.TextBox7.Text);
             Assert.Equal("-b 4096k -r 30 -s 620x484 -aspect 4:3 -croptop 4 -padleft 10 -padright 10 -ab 1024k", form.quality);
-            var output = Convert(Clip("clip.mp4"));
+            Convert(Clip("clip.mp4"));
             Assert.StartsWith("msmpeg4v3,640,484", Probe(Path.Combine(output, "clip.wmv")));
         }
 
@@ -113,7 +117,6 @@ namespace Converter.Tests
         {
             form.ListBox1.Items.Add(Clip("long.mp4", "-f lavfi -i testsrc=size=64x48:rate=1 -t 600"));
             form.ComboBox1.Text = "Very High";
-            var output = Directory.CreateDirectory(Path.Combine(folder, "out")).FullName;
             form.TextBox1.Text = output;
             var pid = typeof(Form1).GetField("pid", BindingFlags.Instance | BindingFlags.NonPublic);
             Process ffmpeg = null;
