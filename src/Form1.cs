@@ -257,9 +257,12 @@ namespace Converter
         {
             if (pid != -1)
             {
+                stopped = 1;
                 try
                 {
-                    Process.GetProcessById(pid).Kill();
+                    var process = Process.GetProcessById(pid);
+                    process.Kill();
+                    process.WaitForExit();
                     File.Delete(current);
                 }
                 catch (Exception ex)
@@ -410,6 +413,8 @@ namespace Converter
                     Application.DoEvents();
                     Thread.Sleep(50);
                 }
+                if (stopped == 1)
+                    break;
             }
             Button1.Enabled = true;
             Button2.Enabled = true;
@@ -434,10 +439,10 @@ namespace Converter
         {
             try
             {
+                stopped = 1;
                 Process.GetProcessById(pid).Kill();
                 Thread.Sleep(500);
                 File.Delete(current);
-                stopped = 1;
             }
             catch (Exception ex)
             {

@@ -112,10 +112,11 @@ namespace Converter.Tests
             Assert.Single(Directory.GetFiles(folder));
         }
 
-        // Starts a long conversion and, once ffmpeg has begun to write, stops it with `stop`.
+        // Starts a long conversion with a short one queued after it and, once ffmpeg has begun to write, stops it with `stop`.
         private string Interrupt(System.Action stop)
         {
             form.ListBox1.Items.Add(Clip("long.mp4", "-f lavfi -i testsrc=size=64x48:rate=1 -t 600"));
+            form.ListBox1.Items.Add(Clip("next.mp4"));
             form.ComboBox1.Text = "Very High";
             form.TextBox1.Text = output;
             var pid = typeof(Form1).GetField("pid", BindingFlags.Instance | BindingFlags.NonPublic);
@@ -151,7 +152,7 @@ namespace Converter.Tests
         [Fact]
         public void ClosingDuringConversionEndsFfmpegAndDeletesTheFile()
         {
-            Interrupt(form.Close);
+            Assert.Equal("", Interrupt(form.Close));
         }
     }
 }
