@@ -379,7 +379,8 @@ namespace Converter
                 ListBox1.SetSelected(i, true);
 
                 target = ListBox1.Items[i].ToString().Substring(ListBox1.Items[i].ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1);
-                target = target.Substring(0, target.LastIndexOf("."));
+                if (target.LastIndexOf(".") != -1)
+                    target = target.Substring(0, target.LastIndexOf("."));
                 target += ToFormat;
                 target1 = target;
                 while (File.Exists(TextBox1.Text + Path.DirectorySeparatorChar + target1))

@@ -40,9 +40,10 @@ namespace Converter.Tests
         {
             var first = Clip("first clip.mp4");
             var second = Clip("second.mp4");
+            var third = Clip("third", "-f lavfi -i testsrc=size=320x240 -t 1 -f mp4");
             File.WriteAllText(Path.Combine(output, "first clip.wmv"), "");
-            Convert(first, second);
-            Assert.Equal(new[] { "first clip.wmv", "first clip_1.wmv", "second.wmv" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(n => n));
+            Convert(first, second, third);
+            Assert.Equal(new[] { "first clip.wmv", "first clip_1.wmv", "second.wmv", "third.wmv" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(n => n));
             Assert.Equal(0, new FileInfo(Path.Combine(output, "first clip.wmv")).Length);
             Assert.Equal("msmpeg4v3,320,240\nwmav2\n", Probe(Path.Combine(output, "first clip_1.wmv")));
         }
