@@ -1,3 +1,4 @@
+using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.ComponentModel;
@@ -974,14 +975,14 @@ namespace Converter
 
         private void Button1_Click(object sender, System.EventArgs e)
         {
-            TextBox1.Text = Conversions.ToString(checked(Convert.ToInt32("0" + TextBox1.Text) + Convert.ToInt32("0" + TextBox1.Text) % 2));
-            TextBox2.Text = Conversions.ToString(checked(Convert.ToInt32("0" + TextBox2.Text) + Convert.ToInt32("0" + TextBox2.Text) % 2));
-            TextBox3.Text = Conversions.ToString(checked(Convert.ToInt32("0" + TextBox3.Text) + Convert.ToInt32("0" + TextBox3.Text) % 2));
-            TextBox4.Text = Conversions.ToString(checked(Convert.ToInt32("0" + TextBox4.Text) + Convert.ToInt32("0" + TextBox4.Text) % 2));
-            TextBox5.Text = Conversions.ToString(checked(Convert.ToInt32("0" + TextBox5.Text) + Convert.ToInt32("0" + TextBox5.Text) % 2));
-            TextBox6.Text = Conversions.ToString(checked(Convert.ToInt32("0" + TextBox6.Text) + Convert.ToInt32("0" + TextBox6.Text) % 2));
-            TextBox7.Text = Conversions.ToString(checked(Convert.ToInt32("0" + TextBox7.Text) + Convert.ToInt32("0" + TextBox7.Text) % 2));
-            TextBox8.Text = Conversions.ToString(checked(Convert.ToInt32("0" + TextBox8.Text) + Convert.ToInt32("0" + TextBox8.Text) % 2));
+            TextBox1.Text = Conversions.ToString(checked(Conversions.ToInteger(Conversion.Val("0" + TextBox1.Text)) + Conversions.ToInteger(Conversion.Val("0" + TextBox1.Text)) % 2));
+            TextBox2.Text = Conversions.ToString(checked(Conversions.ToInteger(Conversion.Val("0" + TextBox2.Text)) + Conversions.ToInteger(Conversion.Val("0" + TextBox2.Text)) % 2));
+            TextBox3.Text = Conversions.ToString(checked(Conversions.ToInteger(Conversion.Val("0" + TextBox3.Text)) + Conversions.ToInteger(Conversion.Val("0" + TextBox3.Text)) % 2));
+            TextBox4.Text = Conversions.ToString(checked(Conversions.ToInteger(Conversion.Val("0" + TextBox4.Text)) + Conversions.ToInteger(Conversion.Val("0" + TextBox4.Text)) % 2));
+            TextBox5.Text = Conversions.ToString(checked(Conversions.ToInteger(Conversion.Val("0" + TextBox5.Text)) + Conversions.ToInteger(Conversion.Val("0" + TextBox5.Text)) % 2));
+            TextBox6.Text = Conversions.ToString(checked(Conversions.ToInteger(Conversion.Val("0" + TextBox6.Text)) + Conversions.ToInteger(Conversion.Val("0" + TextBox6.Text)) % 2));
+            TextBox7.Text = Conversions.ToString(checked(Conversions.ToInteger(Conversion.Val("0" + TextBox7.Text)) + Conversions.ToInteger(Conversion.Val("0" + TextBox7.Text)) % 2));
+            TextBox8.Text = Conversions.ToString(checked(Conversions.ToInteger(Conversion.Val("0" + TextBox8.Text)) + Conversions.ToInteger(Conversion.Val("0" + TextBox8.Text)) % 2));
             MyProject.Forms.Form1.quality = "-b " + ComboBox1.Text + "k";
             MyProject.Forms.Form1.quality = MyProject.Forms.Form1.quality + " -r " + ComboBox2.Text;
             string input = ComboBox3.Text;
