@@ -313,7 +313,7 @@ namespace Converter
             ComboBox1.SelectedIndex = 0;
             {
                 var hMenu = GetSystemMenu(this.Handle.ToInt32(), false);
-                RemoveMenu(hMenu, 6L, MF_REMOVE);
+                RemoveMenu(hMenu, 6, MF_REMOVE);
                 string item = Conversions.ToString(0);
                 AppendMenu(hMenu, 0x800, 1001, ref item);
                 item = "About...";
@@ -326,7 +326,7 @@ namespace Converter
         [DllImport("user32", EntryPoint = "AppendMenuA", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
         private static extern int AppendMenu(int hMenu, int wFlags, int wIDNewItem, [MarshalAs(UnmanagedType.VBByRefStr)] ref string lpNewItem);
         [DllImport("user32", EntryPoint = "RemoveMenu", CharSet = CharSet.Ansi, SetLastError = true, ExactSpelling = true)]
-        private static extern long RemoveMenu(long hMenu, long nPosition, long wFlags);
+        private static extern int RemoveMenu(int hMenu, int nPosition, int wFlags);
         const int WM_SYSCOMMAND = 0x112;
         protected override void WndProc(ref System.Windows.Forms.Message m)
         {
@@ -468,8 +468,8 @@ namespace Converter
                 My.MyProject.Forms.Form2.ShowDialog();
         }
 
-        private const long MF_BYPOSITION = 0x400L;
-        private const long MF_REMOVE = 0x1000L;
+        private const int MF_BYPOSITION = 0x400;
+        private const int MF_REMOVE = 0x1000;
 
         private void Button6_Click(object sender, EventArgs e)
         {

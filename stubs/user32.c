@@ -2,14 +2,12 @@
    belongs to Windows and cannot show on X11. It holds only the three entry
    points that Form1 declares, with Form1's signatures; the menu handle is the
    window's own handle and every change to it reports success. */
-#include <stdint.h>
-
 int GetSystemMenu(int hwnd, int bRevert)
 {
     return hwnd;
 }
 
-int64_t RemoveMenu(int64_t hMenu, int64_t nPosition, int64_t wFlags)
+int RemoveMenu(int hMenu, int nPosition, int wFlags)
 {
     return 1;
 }
