@@ -347,7 +347,6 @@ namespace Converter
         private void Button4_Click(object sender, EventArgs e)
         {
             string cmd;
-            int i;
             int head = 1;
             cmd = "";
             string target = "";
@@ -373,9 +372,8 @@ namespace Converter
             ProgressBar1.Style = ProgressBarStyle.Marquee;
             ProgressBar1.MarqueeAnimationSpeed = 50;
 
-            foreach (var i_ in Enumerable.Range(0, ListBox1.Items.Count))
+            foreach (var i in Enumerable.Range(0, ListBox1.Items.Count))
             {
-                i = i_;
                 ListBox1.SetSelected(i, true);
 
                 target = ListBox1.Items[i].ToString().Substring(ListBox1.Items[i].ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1);
@@ -392,23 +390,19 @@ namespace Converter
                 }
                 target = target1;
                 current = TextBox1.Text + Path.DirectorySeparatorChar + target;
-                cmd =Conversions.ToString(@"""" + Application.StartupPath + Path.DirectorySeparatorChar + @"ffmpeg.exe"" -i """ + ListBox1.Items[i] + "\" " + addquality + quality + " \"" + TextBox1.Text + Path.DirectorySeparatorChar + target + "\"");
+                cmd = @"""" + Application.StartupPath + Path.DirectorySeparatorChar + @"ffmpeg.exe"" -i """ + ListBox1.Items[i] + "\" " + addquality + quality + " \"" + TextBox1.Text + Path.DirectorySeparatorChar + target + "\"";
 
                 pid = Interaction.Shell(cmd, AppWinStyle.Hide);
                 while (pid != -1)
                 {
-                    Exception ex;
                     try
                     {
                         if (Process.GetProcessById(pid).HasExited)
                             throw new InvalidOperationException();
                     }
-                    catch (Exception _ex)
+                    catch (Exception ex)
                     {
-                        ProjectData.SetProjectError(_ex);
-                        ex = _ex;
                         pid = -1;
-                        ProjectData.ClearProjectError();
                         break;
                     }
                     Application.DoEvents();
