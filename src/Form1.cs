@@ -314,7 +314,7 @@ namespace Converter
             {
                 var hMenu = GetSystemMenu(this.Handle.ToInt32(), false);
                 RemoveMenu(hMenu, 6, MF_REMOVE);
-                string item = Conversions.ToString(0);
+                string item = "0";
                 AppendMenu(hMenu, 0x800, 1001, ref item);
                 item = "About...";
                 AppendMenu(hMenu, 0, 1000, ref item);
@@ -334,9 +334,7 @@ namespace Converter
 
             if (m.Msg == WM_SYSCOMMAND)
             {
-                var wParam = m.WParam;
-                var wp = wParam.ToInt32();
-                if (wp == 1000)
+                if (m.WParam.ToInt32() == 1000)
                 {
                     My.MyProject.Forms.Form3.ShowDialog();
                 }
