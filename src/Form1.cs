@@ -282,26 +282,26 @@ namespace Converter
             ComboBox1.Items.Add("Very Low");
             ComboBox1.Items.Add("Custom...");
             {
-                var withBlock = My.MyProject.Forms.Form2;
+                var customSettings = My.MyProject.Forms.Form2;
                 string[] ar = vBitrateCombo.Split('|');
                 foreach (var i in Enumerable.Range(0, ar.Count()))
-                    withBlock.ComboBox1.Items.Add(ar[i]);
+                    customSettings.ComboBox1.Items.Add(ar[i]);
 
                 ar = vFramerateCombo.Split('|');
                 foreach (var i in Enumerable.Range(0, ar.Count()))
-                    withBlock.ComboBox2.Items.Add(ar[i]);
+                    customSettings.ComboBox2.Items.Add(ar[i]);
 
                 ar = vFramesizeCombo.Split('|');
                 foreach (var i in Enumerable.Range(0, ar.Count()))
-                    withBlock.ComboBox3.Items.Add(ar[i]);
+                    customSettings.ComboBox3.Items.Add(ar[i]);
 
                 ar = vAspectratioCombo.Split('|');
                 foreach (var i in Enumerable.Range(0, ar.Count()))
-                    withBlock.ComboBox4.Items.Add(ar[i]);
+                    customSettings.ComboBox4.Items.Add(ar[i]);
 
                 ar = aBitrateCombo.Split('|');
                 foreach (var i in Enumerable.Range(0, ar.Count()))
-                    withBlock.ComboBox5.Items.Add(ar[i]);
+                    customSettings.ComboBox5.Items.Add(ar[i]);
             }
         }
 
