@@ -985,18 +985,16 @@ namespace Converter
             TextBox8.Text = Conversions.ToString(checked(Conversions.ToInteger(Conversion.Val("0" + TextBox8.Text)) + Conversions.ToInteger(Conversion.Val("0" + TextBox8.Text)) % 2));
             MyProject.Forms.Form1.quality = "-b " + ComboBox1.Text + "k";
             MyProject.Forms.Form1.quality = MyProject.Forms.Form1.quality + " -r " + ComboBox2.Text;
-            string input = ComboBox3.Text;
-            var arguments = new[] { 'x' };
-            string[] argss = input.Split(arguments);
-            argss[0] = Convert.ToString(checked(Convert.ToInt32(argss[0]) + Convert.ToInt32("0" + TextBox2.Text)));
-            argss[0] = Convert.ToString(checked(Convert.ToInt32(argss[0]) + Convert.ToInt32("0" + TextBox3.Text)));
-            argss[0] = Convert.ToString(checked(Convert.ToInt32(argss[0]) - Convert.ToInt32("0" + TextBox7.Text)));
-            argss[0] = Convert.ToString(checked(Convert.ToInt32(argss[0]) - Convert.ToInt32("0" + TextBox6.Text)));
-            argss[1] = Convert.ToString(checked(Convert.ToInt32(argss[1]) + Convert.ToInt32("0" + TextBox1.Text)));
-            argss[1] = Convert.ToString(checked(Convert.ToInt32(argss[1]) + Convert.ToInt32("0" + TextBox4.Text)));
-            argss[1] = Convert.ToString(checked(Convert.ToInt32(argss[1]) - Convert.ToInt32("0" + TextBox8.Text)));
-            argss[1] = Convert.ToString(checked(Convert.ToInt32(argss[1]) - Convert.ToInt32("0" + TextBox5.Text)));
-            MyProject.Forms.Form1.quality = MyProject.Forms.Form1.quality + " -s " + argss[0] + "x" + argss[1] + "";
+            string[] framesize = ComboBox3.Text.Split('x');
+            framesize[0] = Convert.ToString(checked(Convert.ToInt32(framesize[0]) + Convert.ToInt32("0" + TextBox2.Text)));
+            framesize[0] = Convert.ToString(checked(Convert.ToInt32(framesize[0]) + Convert.ToInt32("0" + TextBox3.Text)));
+            framesize[0] = Convert.ToString(checked(Convert.ToInt32(framesize[0]) - Convert.ToInt32("0" + TextBox7.Text)));
+            framesize[0] = Convert.ToString(checked(Convert.ToInt32(framesize[0]) - Convert.ToInt32("0" + TextBox6.Text)));
+            framesize[1] = Convert.ToString(checked(Convert.ToInt32(framesize[1]) + Convert.ToInt32("0" + TextBox1.Text)));
+            framesize[1] = Convert.ToString(checked(Convert.ToInt32(framesize[1]) + Convert.ToInt32("0" + TextBox4.Text)));
+            framesize[1] = Convert.ToString(checked(Convert.ToInt32(framesize[1]) - Convert.ToInt32("0" + TextBox8.Text)));
+            framesize[1] = Convert.ToString(checked(Convert.ToInt32(framesize[1]) - Convert.ToInt32("0" + TextBox5.Text)));
+            MyProject.Forms.Form1.quality = MyProject.Forms.Form1.quality + " -s " + framesize[0] + "x" + framesize[1];
             MyProject.Forms.Form1.quality = MyProject.Forms.Form1.quality + " -aspect " + ComboBox4.Text;
             if (!(TextBox1.Text == "" | TextBox1.Text == "0"))
             {
