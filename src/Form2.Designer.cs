@@ -788,7 +788,7 @@ namespace Converter
 
         private void TextBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsDigit(e.KeyChar) & !(e.KeyChar == Convert.ToChar(8)))
+            if (!char.IsDigit(e.KeyChar) & e.KeyChar != ControlChars.Back)
             {
                 e.Handled = true;
             }
@@ -796,7 +796,7 @@ namespace Converter
 
         private void TextBox2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsDigit(e.KeyChar) & !(e.KeyChar == Convert.ToChar(8)))
+            if (!char.IsDigit(e.KeyChar) & e.KeyChar != ControlChars.Back)
             {
                 e.Handled = true;
             }
@@ -804,7 +804,7 @@ namespace Converter
 
         private void TextBox4_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsDigit(e.KeyChar) & !(e.KeyChar == Convert.ToChar(8)))
+            if (!char.IsDigit(e.KeyChar) & e.KeyChar != ControlChars.Back)
             {
                 e.Handled = true;
             }
@@ -812,7 +812,7 @@ namespace Converter
 
         private void TextBox3_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsDigit(e.KeyChar) & !(e.KeyChar == Convert.ToChar(8)))
+            if (!char.IsDigit(e.KeyChar) & e.KeyChar != ControlChars.Back)
             {
                 e.Handled = true;
             }
@@ -820,7 +820,7 @@ namespace Converter
 
         private void TextBox8_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsDigit(e.KeyChar) & !(e.KeyChar == Convert.ToChar(8)))
+            if (!char.IsDigit(e.KeyChar) & e.KeyChar != ControlChars.Back)
             {
                 e.Handled = true;
             }
@@ -828,7 +828,7 @@ namespace Converter
 
         private void TextBox7_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsDigit(e.KeyChar) & !(e.KeyChar == Convert.ToChar(8)))
+            if (!char.IsDigit(e.KeyChar) & e.KeyChar != ControlChars.Back)
             {
                 e.Handled = true;
             }
@@ -836,7 +836,7 @@ namespace Converter
 
         private void TextBox5_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsDigit(e.KeyChar) & !(e.KeyChar == Convert.ToChar(8)))
+            if (!char.IsDigit(e.KeyChar) & e.KeyChar != ControlChars.Back)
             {
                 e.Handled = true;
             }
@@ -844,7 +844,7 @@ namespace Converter
 
         private void TextBox6_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsDigit(e.KeyChar) & !(e.KeyChar == Convert.ToChar(8)))
+            if (!char.IsDigit(e.KeyChar) & e.KeyChar != ControlChars.Back)
             {
                 e.Handled = true;
             }
