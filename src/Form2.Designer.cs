@@ -85,7 +85,7 @@ namespace Converter
         [AccessedThroughProperty("Button2")]
         private Button _Button2;
 
-        public Form2() : base()
+        public Form2()
         {
             FormClosing += new FormClosingEventHandler(Form2_FormClosing);
             Load += new System.EventHandler(Form2_Load);
